@@ -323,6 +323,7 @@ namespace QuareVan
             this.rbDay.TabStop = true;
             this.rbDay.Text = "Day";
             this.rbDay.UseVisualStyleBackColor = true;
+            this.rbDay.CheckedChanged += new System.EventHandler(this.rbDayNightAutomatico_CheckedChanged);
             // 
             // rbDayNightAutomatico
             // 
