@@ -331,12 +331,12 @@ namespace QuareVan
         [DllImport(_dllLocation, CallingConvention = CallingConvention.Cdecl)]
         public static extern int requisitaQuadroVideo(int id, byte[] buf, int formato, int qualidade);
         /// <summary>
-        /// Here buf is a char[] with no CharSet set, and the default marshals it as ANSI. That
-        /// makes each element one byte on the native side. The sizes come back through tamanho,
-        /// which is pinned and written in place, so it must have at least nfotos elements.
+        /// Here buf is a byte[], pinned and written in place like the buffer of requisitaFoto.
+        /// The sizes come back through tamanho, which is pinned and written in place, so it must
+        /// have at least nfotos elements.
         /// </summary>
         [DllImport(_dllLocation, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int requisitaMultiplasFotos(int id, char[] buf, int nfotos, int[] tamanho, int formato, int qualidade);
+        public static extern int requisitaMultiplasFotos(int id, byte[] buf, int nfotos, int[] tamanho, int formato, int qualidade);
         /// <summary>
         /// Only counts and settings go in, and no buffer is passed. Any images must be fetched by a
         /// later call.
@@ -345,10 +345,10 @@ namespace QuareVan
         public static extern int requisitaMultiplasFotosSemEspera(int id, int nfotos, int formato, int qualidade);
         /// <summary>
         /// Both buf and tempo come back from the native side. tempo is an int[] and is written in
-        /// place. buf is a char[] and follows the same marshaling as in requisitaMultiplasFotos.
+        /// place. buf is a byte[] and follows the same marshaling as in requisitaMultiplasFotos.
         /// </summary>
         [DllImport(_dllLocation, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int requisitaFotoId(int id, int slot, int idFoto, char[] buf, int[] tempo);
+        public static extern int requisitaFotoId(int id, int slot, int idFoto, byte[] buf, int[] tempo);
         [DllImport(_dllLocation, CallingConvention = CallingConvention.Cdecl)]
         public static extern int requisitaMultiplasFotosIOSemEspera(int id, int nfotos, int formato, int qualidade);
         [DllImport(_dllLocation, CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
@@ -366,11 +366,11 @@ namespace QuareVan
         /// <summary>
         /// Each IntPtr is passed unchanged as a raw pointer. The caller must allocate the memory
         /// behind every entry and keep it valid until the call returns, and the marshaler frees
-        /// none of it. tamFotos is a byte[], so each size the native side writes there is a single
-        /// byte.
+        /// none of it. tamFotos is an int[], pinned and written in place, so it must have at least
+        /// nFotos elements.
         /// </summary>
         [DllImport(_dllLocation, CallingConvention = CallingConvention.Cdecl)]
-        public static extern int requisitaMultiplasFotosIO(int id, IntPtr[] foto, int nFotos, byte[] tamFotos, int formato, int qualidade);
+        public static extern int requisitaMultiplasFotosIO(int id, IntPtr[] foto, int nFotos, int[] tamFotos, int formato, int qualidade);
         [DllImport(_dllLocation, CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
         public static extern int salvarFotoIO(int id, char[] arquivo, int formato, int qualidade);
         /// <summary>

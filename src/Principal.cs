@@ -25,15 +25,14 @@ namespace QuareVan
         private bool toKillFps = false;
         private int fpsCount = 0;
         private Mutex fpsMutex = new Mutex(false);
+        private Thread vThread;
+        private Thread fpsCounter;
 
         //Construtor
      public Principal()
         {
             InitializeComponent();
             this.Icon = Resources.pumalogo;
-            // The capture and FPS threads write pbFoto.Image and lFps.Text directly. Turning this
-            // check off keeps those writes from throwing a cross-thread exception.
-            CheckForIllegalCrossThreadCalls = false;   // desabilita o debug de modificacoes em processos ativos
         }
 		
    
@@ -145,9 +144,10 @@ namespace QuareVan
                 {
                     toKillVideo = true;
                     toKillFps = true;
-                    // The loops check their flags only between iterations. The 500 ms wait gives
-                    // them time to stop before the connection they use is closed.
-                    Thread.Sleep(500);
+                    // The loops check their flags only between iterations. Both are joined so
+                    // they have stopped before the connection they use is closed.
+                    vThread.Join();
+                    fpsCounter.Join();
                     //Fechando conexão
                     if (ItsCamDLL.fecharConexaoItscam300(id) != 1)
                         MessageBox.Show("Não foi possível desconectar!", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -186,7 +186,11 @@ namespace QuareVan
                 format = FORMAT_JPEG;
                 // The mask "990" allows at most three digits. The label gives the expected range
                 // as 0-100.
-                quality = System.Convert.ToInt32(mtbQualidadeJpeg.Text);
+                if (!int.TryParse(mtbQualidadeJpeg.Text, out quality))
+                {
+                    MessageBox.Show("Qualidade do JPEG inválida.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
 
             //Requisitando uma foto
@@ -233,8 +237,8 @@ namespace QuareVan
                 // earlier session.
                 fpsCount = 0;
 
-                Thread vThread    = new Thread(new ThreadStart(capturaVideo));
-                Thread fpsCounter = new Thread(new ThreadStart(contaFPS));
+                vThread    = new Thread(new ThreadStart(capturaVideo));
+                fpsCounter = new Thread(new ThreadStart(contaFPS));
 
                 // Background threads do not keep the process alive after the form closes.
                 vThread.IsBackground    = true;
@@ -247,7 +251,8 @@ namespace QuareVan
             {
                 toKillVideo = true;
                 toKillFps   = true; 
-                Thread.Sleep(500);        // Aguarda 0,5s --> time suficiente para ambas threads se encerrarem
+                vThread.Join();           // Aguarda ambas threads se encerrarem
+                fpsCounter.Join();
 
                 lFps.Text = "";
                 pbFoto.Image = null;      // Limpa o picture box
@@ -276,9 +281,9 @@ namespace QuareVan
                     // The || stops at the first call that does not return 1, so the settings
                     // before it may already be sent. The refresh then shows what the camera
                     // reports.
-                    if (ItsCamDLL.setaIp(id, ip.ToCharArray()) != 1 ||
-                        ItsCamDLL.setaMascaraRede(id, mascara.ToCharArray()) != 1 ||
-                        ItsCamDLL.setaGateway(id, gateway.ToCharArray()) != 1){
+                    if (ItsCamDLL.setaIp(id, (ip + "\0").ToCharArray()) != 1 ||
+                        ItsCamDLL.setaMascaraRede(id, (mascara + "\0").ToCharArray()) != 1 ||
+                        ItsCamDLL.setaGateway(id, (gateway + "\0").ToCharArray()) != 1){
                         MessageBox.Show("Não foi possível alterar a configuração de rede.", "Erro ao alterar configuração", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         refreshCamConfig();
                     }
@@ -365,7 +370,11 @@ namespace QuareVan
                 else
                 {
                     format = FORMAT_JPEG;
-                    quality = System.Convert.ToInt32(mtbQualidadeJpeg.Text);
+                    if (!int.TryParse(mtbQualidadeJpeg.Text, out quality))
+                    {
+                        MessageBox.Show("Qualidade do JPEG inválida.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    }
                 }
                 //Requisitando uma foto
                 int status = ItsCamDLL.requisitaQuadroVideo(id, Imagem, format, quality);
@@ -383,7 +392,17 @@ namespace QuareVan
                 fpsCount++;
                 fpsMutex.ReleaseMutex();
 
-                pbFoto.Image = img;
+                // The picture box belongs to the UI thread, so the frame is set there, unless
+                // capture stopped meanwhile. The frame it replaces is disposed.
+                pbFoto.BeginInvoke(new MethodInvoker(delegate
+                {
+                    if (toKillVideo)
+                        return;
+                    Image anterior = pbFoto.Image;
+                    pbFoto.Image = img;
+                    if (anterior != null)
+                        anterior.Dispose();
+                }));
             }
         }
 
@@ -398,7 +417,8 @@ namespace QuareVan
                 if (rota != DateTime.Now.Second && !toKillFps)
                 {
                     fpsMutex.WaitOne();
-                    lFps.Text = "FPS: " + fpsCount.ToString();
+                    string fps = "FPS: " + fpsCount.ToString();
+                    lFps.BeginInvoke(new MethodInvoker(delegate { if (!toKillFps) lFps.Text = fps; }));
                     fpsCount = 0;
                     fpsMutex.ReleaseMutex();
                     rota = DateTime.Now.Second;
@@ -487,7 +507,8 @@ namespace QuareVan
 			toKillFps = true;
 			// The worker threads are stopped before the connection closes, so no frame request
 			// runs against a closed id.
-			Thread.Sleep(500);
+			if (vThread != null) vThread.Join();
+			if (fpsCounter != null) fpsCounter.Join();
 
       ItsCamDLL.fecharConexaoItscam300(id);
 		}

@@ -237,6 +237,10 @@ namespace QuareVan.Tests
             C<MaskedTextBox>("mtbQualidadeJpeg").Text = "999";
             Clica("bFoto");
             Assert.Equal(new[] { "Erro ao requisitar imagem" }, caixas);
+
+            C<MaskedTextBox>("mtbQualidadeJpeg").Text = "";
+            Clica("bFoto");
+            Assert.Equal(new[] { "Erro ao requisitar imagem", "Erro" }, caixas);
         }
 
         [Fact]
@@ -256,6 +260,13 @@ namespace QuareVan.Tests
             Assert.Equal("Capturar Vídeo", C<Button>("bVideo").Text);
             Assert.True(C<Button>("bFoto").Enabled);
             Assert.Empty(caixas);
+
+            Clica("bVideo");
+            C<MaskedTextBox>("mtbQualidadeJpeg").Text = "";
+            Espera(1000);
+            Assert.Equal(new[] { "Erro" }, caixas);
+            Clica("bVideo");
+            Assert.Equal("Capturar Vídeo", C<Button>("bVideo").Text);
         }
 
         [Fact]
