@@ -408,20 +408,20 @@ namespace QuareVan
 
         private void contaFPS()
         {
-            int rota = 0;
+            int ultimoSegundo = 0;
             while (!toKillFps)
             {
                 // Each time the wall-clock second changes, the frames counted since the last
                 // change are shown and the count restarts at zero. If 12 frames arrived during
                 // second 41, the label shows "FPS: 12" once second 42 begins.
-                if (rota != DateTime.Now.Second && !toKillFps)
+                if (ultimoSegundo != DateTime.Now.Second && !toKillFps)
                 {
                     fpsMutex.WaitOne();
                     string fps = "FPS: " + fpsCount.ToString();
                     lFps.BeginInvoke(new MethodInvoker(delegate { if (!toKillFps) lFps.Text = fps; }));
                     fpsCount = 0;
                     fpsMutex.ReleaseMutex();
-                    rota = DateTime.Now.Second;
+                    ultimoSegundo = DateTime.Now.Second;
                 }
             }
         }
@@ -431,7 +431,7 @@ namespace QuareVan
             int version, revision, autoiris, dayNight, rotacao;
             StringBuilder mac = new StringBuilder(20);
             // A capacity of 17 holds the longest dotted quad, 15 characters, plus a terminator.
-            StringBuilder Bufferip = new StringBuilder(17);
+            StringBuilder ip = new StringBuilder(17);
             StringBuilder mascara = new StringBuilder(17);
             StringBuilder gateway = new StringBuilder(17);
 
@@ -443,7 +443,7 @@ namespace QuareVan
             dayNight  = ItsCamDLL.leModoDayNight(id);
             rotacao   = ItsCamDLL.leRotacao(id);
             ItsCamDLL.leMac(id, mac);
-            ItsCamDLL.leIp(id, Bufferip);
+            ItsCamDLL.leIp(id, ip);
             ItsCamDLL.leMascaraRede(id, mascara);
             ItsCamDLL.leGateway(id, gateway);
 
@@ -479,9 +479,9 @@ namespace QuareVan
             lMac.Text = "MAC: " + mac.ToString();
             // The three network fields are shown only if all three parse as addresses. Otherwise
             // the text boxes keep their previous contents.
-            if (checkIp(Bufferip.ToString()) == true && checkIp(mascara.ToString()) == true && checkIp(gateway.ToString()) == true)
+            if (checkIp(ip.ToString()) == true && checkIp(mascara.ToString()) == true && checkIp(gateway.ToString()) == true)
             {
-                tbIpAtual.Text = Bufferip.ToString();
+                tbIpAtual.Text = ip.ToString();
                 tbMascaraRede.Text = mascara.ToString();
                 tbGateway.Text = gateway.ToString();
             }
