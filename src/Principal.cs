@@ -204,9 +204,7 @@ namespace QuareVan
                 return;
             }
 
-            System.IO.MemoryStream loadMemory = new System.IO.MemoryStream(Imagem);
-            Image img = Image.FromStream(loadMemory);
-            pbFoto.Image = img;
+            pbFoto.Image = Image.FromStream(new MemoryStream(Imagem));
         }
 
 
@@ -384,8 +382,7 @@ namespace QuareVan
                     MessageBox.Show("Não foi possível requisitar uma imagem.", "Erro ao requisitar imagem", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 }
-                MemoryStream loadMemory = new MemoryStream(Imagem);
-                Image img = Image.FromStream(loadMemory);
+                Image img = Image.FromStream(new MemoryStream(Imagem));
                 // fpsCount is shared with contaFPS, which reads and resets it. Both sides take
                 // fpsMutex so an increment is not lost during a reset.
                 fpsMutex.WaitOne();
