@@ -50,7 +50,7 @@ namespace QuareVan
             string strTemp = Encoding.UTF8.GetString(str);
             // A first byte of '\0' means no camera answered the broadcast, so the list stays
             // empty.
-            if (strTemp[0] != '\0')      // Se o primeiro elemento é vazio is não chegou nenhuma resposta de broadcast
+            if (strTemp[0] != '\0')      // Se o primeiro elemento é vazio então não chegou nenhuma resposta de broadcast
             {
                 // Replies come as a ';'-terminated list, and anything after the last ';' is
                 // dropped. For example, "a;b;" gives the items "a" and "b".
